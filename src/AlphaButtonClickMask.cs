@@ -49,10 +49,10 @@ public class AlphaButtonClickMask : MonoBehaviour, ICanvasRaycastFilter
         Vector2 localPositionVector;
         RectTransformUtility.ScreenPointToLocalPointInRectangle(_image.rectTransform, sp, eventCamera,
             out localPositionVector);
-        // Adding 1.0 assumes the rect pivot sits at its top-right corner, where local coordinates
-        // run from -width to 0. With a width of 200, a local x of -50 gives 0.75.
-        Vector2 posInPercent = new Vector2(1.0f + (localPositionVector.x/_image.rectTransform.rect.width),
-            1.0f + (localPositionVector.y/_image.rectTransform.rect.height));
+        // Local coordinates are measured from the rect's pivot, so adding the pivot gives the
+        // fraction of the rect. With a centred pivot and a width of 200, a local x of -50 gives 0.25.
+        Vector2 posInPercent = new Vector2(_image.rectTransform.pivot.x + (localPositionVector.x/_image.rectTransform.rect.width),
+            _image.rectTransform.pivot.y + (localPositionVector.y/_image.rectTransform.rect.height));
 
         // Maps the fraction onto the sprite's own rect, so sprites packed into an atlas sample
         // their region rather than the whole texture.
