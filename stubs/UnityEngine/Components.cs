@@ -9,8 +9,14 @@ namespace UnityEngine
     {
         public Vector3 position { get; set; }
 
-        /// <summary>Where the object looks; the stand-in keeps it as a direction, not a rotation.</summary>
-        public Vector3 forward { get; set; } = Vector3.forward;
+        Vector3 look = Vector3.forward;
+
+        /// <summary>Where the object looks, a unit vector; the stand-in keeps a direction, not a rotation.</summary>
+        public Vector3 forward
+        {
+            get => look;
+            set => look = value.normalized;
+        }
 
         public Vector3 right => Vector3.Cross(Vector3.up, forward).normalized;
     }
