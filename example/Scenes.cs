@@ -13,9 +13,15 @@ public static class Scenes
     public static void Register()
     {
         Host.RegisterScene(0, Menu);
-        Host.RegisterScene(1, () => Level(typeof(GameplyDay), typeof(CanvasControlDay), typeof(CompfailDay), typeof(SecondLevelUnlock), "Comm"));
-        Host.RegisterScene(2, () => Level(typeof(GameplyNight), typeof(CanvasControlNight), typeof(CompfailNight), typeof(LevelUnlock), "Complete"));
+        Host.RegisterScene(1, Day);
+        Host.RegisterScene(2, Night);
     }
+
+    public static void Day() =>
+        Level(typeof(GameplyDay), typeof(CanvasControlDay), typeof(CompfailDay), typeof(SecondLevelUnlock), "Comm");
+
+    public static void Night() =>
+        Level(typeof(GameplyNight), typeof(CanvasControlNight), typeof(CompfailNight), typeof(LevelUnlock), "Complete");
 
     public static void Menu()
     {
