@@ -1,7 +1,6 @@
 // Plays the game from typed commands, one a line, doing the engine's part: it loads scene 0 and runs
-// its first frame, turns
-// commands into clicks, keys, axes, trigger contacts and taps, runs a frame after each and prints
-// a status line. The README lists the commands.
+// its first frame, turns commands into clicks, keys, axes, trigger contacts and taps, runs a frame
+// after each and prints a status line. The README lists the commands.
 using System;
 using System.Globalization;
 using System.Linq;
