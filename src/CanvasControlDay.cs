@@ -51,6 +51,7 @@ public class CanvasControlDay : MonoBehaviour
         Application.LoadLevel(0);
         AdsManager.Instance.ShowInterstitial();
         AdsManager.Instance.DestroyNativeSmallTopLeft();
+        AdsManager.Instance.DestroyNativeSmallTopRight();
         AdsManager.Instance.DestroyNativeSmallBottomCentre();
     }
 

@@ -48,6 +48,7 @@ public class CanvasControlNight : MonoBehaviour
         Time.timeScale = 1;
         Application.LoadLevel(0);
         AdsManager.Instance.ShowInterstitial();
+        AdsManager.Instance.DestroyNativeSmallTopLeft();
         AdsManager.Instance.DestroyNativeSmallTopRight();
         AdsManager.Instance.DestroyNativeSmallBottomCentre();
     }
