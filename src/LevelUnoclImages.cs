@@ -26,7 +26,7 @@ public class LevelUnoclImages : MonoBehaviour
     {
        // Level 1 has no lock image, so index 0 belongs to level 2. A saved value of 4 hides
        // indices 0 to 2.
-       for(int i=2; i<=levelAt; i++)
+       for(int i=2; i<=levelAt && i-2<lockimages.Length; i++)
         {
             lockimages[i - 2].SetActive(false);
         }

@@ -26,7 +26,7 @@ public class SecondLevelUnoclImages : MonoBehaviour
     {
         // The loop starts at 12, so lockimages[0] matches a saved value of 12 or more. Values
         // below 12 hide nothing.
-        for (int i = 12; i <= levelAt; i++)
+        for (int i = 12; i <= levelAt && i - 12 < lockimages.Length; i++)
         {
             lockimages[i - 12].SetActive(false);
         }
