@@ -14,16 +14,16 @@ public class AlphaButtonClickMask : MonoBehaviour, ICanvasRaycastFilter
         _image = GetComponent<Image>();
         // Throws if the Image has no sprite, because the sprite is dereferenced before the null
         // check on the texture.
-        Texture2D houseTexture = _image.sprite.texture;
+        Texture2D spriteTexture = _image.sprite.texture;
         bool problem = false;
 
-        if (houseTexture != null)
+        if (spriteTexture != null)
         {
             try
             {
                 // This call is made only to learn whether the texture is CPU-readable; an
                 // unreadable texture throws a UnityException here.
-                houseTexture.GetPixels32();
+                spriteTexture.GetPixels32();
             }
             catch (UnityException e)
             {
